@@ -1,0 +1,7 @@
+namespace POSMySQL.POSControl
+{
+    public class FormatClass
+    {
+        public string CultureString = "";
+    }
+}
