@@ -1,6 +1,7 @@
+service mariadb start
+mysql -e 'DROP DATABASE IF EXISTS pos'
 . ./start.sh
-mysql pos -e "DELETE FROM language; DELETE FROM materials; DELETE FROM monthlystockmaterial; DELETE FROM dailystockmaterial;
-INSERT INTO language VALUES (2, 'fr-FR'); INSERT INTO materials VALUES (1, 'M1', 'Flour', 'kg'), (2, 'M2', 'Salt', 'g');
+mysql pos -e "INSERT INTO language VALUES (2, 'fr-FR'); INSERT INTO materials VALUES (1, 'M1', 'Flour', 'kg'), (2, 'M2', 'Salt', 'g');
 INSERT INTO monthlystockmaterial VALUES (1, 1), (2, 2); INSERT INTO dailystockmaterial VALUES (1, 2), (2, 1);"
 url='http://localhost:8080/Inventory/Report2/CrReportStockCountMonthly.aspx?shopId=1&stockCountName=Count&invName=Store'
 passed=0 failed=0
@@ -11,6 +12,6 @@ check() {
 check '&monthnumber=3&langId=2' 'StockCountName: Count mars Store\nM1\tFlour\tkg'
 check '&stockCountType=dailystockmaterial&stockdate=2026-12-11' 'StockCountName: Count 2026-12-11 Store\nM2\tSalt\tg'
 kill $!
-nginx -c "$PWD/nginx.conf" -s stop
+nginx -s stop
 echo "$passed passed, $failed failed"
 [ $failed = 0 ]

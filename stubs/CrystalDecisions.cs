@@ -10,17 +10,14 @@ namespace CrystalDecisions.Shared
 
 namespace CrystalDecisions.CrystalReports.Engine
 {
-    public class ReportDocument
+    public class ReportDocument : System.ComponentModel.Component
     {
         private DataSet dataSet;
         private string parameters = "";
 
         public void Load(string path)
         {
-            if (!File.Exists(path))
-            {
-                throw new FileNotFoundException(path);
-            }
+            File.ReadAllBytes(path);
         }
 
         public void SetDataSource(DataSet dataSet)

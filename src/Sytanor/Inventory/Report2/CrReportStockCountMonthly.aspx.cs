@@ -33,6 +33,7 @@ public class Inventory_Report_CrReportStockCountMonthly : System.Web.UI.Page
     String stockCountType;
     String invName;
     CultureInfo culture = null;
+    ReportDocument cryRpt = null;
 
     protected void Page_Load (object sender, EventArgs e)
     {
@@ -84,7 +85,7 @@ public class Inventory_Report_CrReportStockCountMonthly : System.Web.UI.Page
             crPath = Server.MapPath("CrStockCountMonthly_en.rpt");
         }
         
-        ReportDocument cryRpt = new ReportDocument();
+        cryRpt = new ReportDocument();
         cryRpt.Load(crPath);
 
         cryRpt.SetDataSource(dsData);
@@ -100,5 +101,11 @@ public class Inventory_Report_CrReportStockCountMonthly : System.Web.UI.Page
 
         cryRpt.ExportToHttpResponse(ExportFormatType.PortableDocFormat, Response, false, stockCountName);
         CrystalReportViewer1.ReportSource = cryRpt;
+    }
+
+    protected void Page_Unload (object sender, EventArgs e)
+    {
+        conn.Close();
+        cryRpt?.Dispose();
     }
 }
