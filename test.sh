@@ -3,7 +3,7 @@ mysql -e 'DROP DATABASE IF EXISTS pos'
 . ./start.sh
 mysql pos -e "INSERT INTO language VALUES (2, 'fr-FR'); INSERT INTO materials VALUES (1, 'M1', 'Flour', 'kg'), (2, 'M2', 'Salt', 'g');
 INSERT INTO monthlystockmaterial VALUES (1, 1), (2, 2); INSERT INTO dailystockmaterial VALUES (1, 2), (2, 1);"
-url='http://localhost:8080/Inventory/Report2/CrReportStockCountMonthly.aspx?shopId=1&stockCountName=Count&invName=Store'
+url='http://localhost:8080/Inventory/Report/CrReportStockCountMonthly.aspx?shopId=1&stockCountName=Count&invName=Store'
 passed=0 failed=0
 check() {
     for i in $(seq 60); do answer=$(curl -sf "$url$1") && break; sleep 2; done
